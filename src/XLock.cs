@@ -22,7 +22,6 @@ public class XLock : MonoBehaviour {
 	
 	public virtual void Update (){
 			
-			bool true_ = true;
 			XLockPickToolXAxis tempVar = null;
 			tempVar = (XLockPickToolXAxis)XLockPickToolX.GetComponent("XLockPickToolXAxis");
 			bool XUnlkd;
@@ -36,7 +35,7 @@ public class XLock : MonoBehaviour {
 			
 			// Only the X light is set here; a true X flag alone never shows the marker, which
 			// stays hidden unless both flags are true.
-			if (XUnlkd ==true_) {
+			if (XUnlkd) {
 					
 					Debug.Log("X UNLOCKED");
 					Xlight.SetActive(true);
@@ -51,7 +50,7 @@ public class XLock : MonoBehaviour {
 				Xlight.SetActive(false);
 			}
 			
-			if (YUnlkd ==true_) {
+			if (YUnlkd) {
 				
 				if (XISUNLOCKEDOBJECT!=null){
 						
@@ -75,7 +74,7 @@ public class XLock : MonoBehaviour {
 			
 			// Runs after the single-axis checks, so in the same frame it turns the marker back on
 			// that those checks hid.
-			if (XUnlkd == true_ && YUnlkd ==true_) {
+			if (XUnlkd && YUnlkd) {
 					Debug.Log("BOTH X AND Y UNLOCKED!!!");
 					if (XISUNLOCKEDOBJECT!=null){
 						
