@@ -22,15 +22,11 @@ public class XLock : MonoBehaviour {
 	
 	public virtual void Update (){
 			
-			XLockPickToolXAxis tempVar = null;
-			tempVar = (XLockPickToolXAxis)XLockPickToolX.GetComponent("XLockPickToolXAxis");
+			XLockPickToolXAxis tempVar = XLockPickToolX.GetComponent<XLockPickToolXAxis>();
 			bool XUnlkd;
-			XUnlkd = default(bool);
 			XUnlkd = tempVar.XisUNLOCKED;
-			XLockPickToolYAxis tempVar2 = null;
-			tempVar2 = (XLockPickToolYAxis)XLockPickToolY.GetComponent("XLockPickToolYAxis");
+			XLockPickToolYAxis tempVar2 = XLockPickToolY.GetComponent<XLockPickToolYAxis>();
 			bool YUnlkd;
-			YUnlkd = default(bool);
 			YUnlkd = tempVar2.YisUNLOCKED;
 			
 			// Only the X light is set here; a true X flag alone never shows the marker, which

@@ -21,7 +21,7 @@ public class GameObject : Object {
 		return component;
 	}
 
-	public Component GetComponent (string type) => components.Find(c => c.GetType().Name == type);
+	public T GetComponent<T> () where T : Component => (T)components.Find(c => c is T);
 }
 
 public class Component : Object {
