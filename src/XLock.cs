@@ -78,7 +78,7 @@ public class XLock : MonoBehaviour {
 						
 					}
 					Xlight.SetActive(true);
-					Xlight.SetActive(true);
+					Ylight.SetActive(true);
 					
 					
 					// The win only registers on the frame the click lands while both flags are
